@@ -1,0 +1,33 @@
+using System;
+
+namespace Jalnenex.HeadHunter.FrameWork
+{
+    /// <summary>
+    /// 数字格式化算法3：截取小数后可去除末尾的零和小数点
+    /// </summary>
+    public class NumberFormaterAlgorithm3 : INumberFormatter
+    {
+        public string FormatNumber(decimal input, int xiaoshu, bool qianfen, bool trimEnd)
+        {
+            decimal value = GetXiaoshu(input, xiaoshu);
+            // Truncated first, so 2.789 with xiaoshu 2 shows "2.78", not "2.79".
+            string format = value.ToString((qianfen ? "N" : "F") + xiaoshu.ToString());
+
+            if (trimEnd == false)
+            {
+                return format;
+            }
+
+            return format.TrimEnd('0', '.');
+        }
+
+        /// <summary>
+        /// Public and static, so callers can reuse the truncation on its own.
+        /// </summary>
+        public static decimal GetXiaoshu(decimal input, int xiaoshu)
+        {
+            decimal fcator = (decimal)Math.Pow(10, xiaoshu);
+            return Math.Truncate(input * fcator) / fcator;
+        }
+    }
+}
