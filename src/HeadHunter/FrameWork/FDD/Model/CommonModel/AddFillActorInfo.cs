@@ -18,6 +18,6 @@ namespace HeadHunter.FrameWork.FDD.Model.CommonModel
         /// <summary>
         /// 在待添加的填写参与者名下添加的文件填写域列表，该属性不能为空，并且个数为1-300个
         /// </summary>
-        public AddFillActorFieldInfo[] actorFields { get; set; }
+        public AddSignActorFieldInfo[] actorFields { get; set; }
     }
 }

@@ -18,4 +18,27 @@ namespace HeadHunter.FrameWork.FDD.Model.RequestModel.ClientCorpManage
         /// </summary>
         public EmployeeInfo[] employeeInfos { get; set; }
     }
+
+    /// <summary>
+    /// 待创建的企业成员信息
+    /// </summary>
+    public class EmployeeInfo
+    {
+        /// <summary>
+        /// 成员姓名
+        /// </summary>
+        public String memberName { get; set; }
+        /// <summary>
+        /// 成员手机号
+        /// </summary>
+        public String memberMobile { get; set; }
+        /// <summary>
+        /// 成员邮箱
+        /// </summary>
+        public String memberEmail { get; set; }
+        /// <summary>
+        /// 成员在应用系统中的内部标识
+        /// </summary>
+        public String internalIdentifier { get; set; }
+    }
 }

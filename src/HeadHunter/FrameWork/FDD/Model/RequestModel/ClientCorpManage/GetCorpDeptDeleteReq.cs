@@ -6,7 +6,7 @@ namespace HeadHunter.FrameWork.FDD.Model.RequestModel.ClientCorpManage
     /// 企业部门删除请求
     /// </summary>
     [HeadHunter.FrameWork.FDD.Attributes.RemoteService("/corp/dept/delete", "POST")]
-    public class GetCorpDeptDeleteReq : BaseReq<Model.ResponseModel.ClientCorpManage.GGetCorpDeptDeleteRes>
+    public class GetCorpDeptDeleteReq : BaseReq<Model.ResponseModel.ClientCorpManage.GetCorpDeptDeleteRes>
     {
         /// <summary>
         /// 企业在法大大系统中的注册ID

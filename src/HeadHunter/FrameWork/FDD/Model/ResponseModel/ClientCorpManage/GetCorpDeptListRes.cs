@@ -1,0 +1,9 @@
+namespace HeadHunter.FrameWork.FDD.Model.ResponseModel.ClientCorpManage
+{
+    /// <summary>
+    /// /corp/dept/get-list 接口的响应
+    /// </summary>
+    public class GetCorpDeptListRes
+    {
+    }
+}
