@@ -21,9 +21,8 @@ namespace Jalnenex.HeadHunter.FrameWork
             {
                 return "0";
             }
-            // Math.Round defaults to banker's rounding. With xiaoshu 0, 25000 shows "2万" and 35000
-            // shows "4万".
-            return Math.Round(money / 10000, xiaoshu).ToString()+"万";
+            // Rounds half away from zero: with xiaoshu 0, 25000 shows "3万" and 35000 shows "4万".
+            return Math.Round(money / 10000, xiaoshu, MidpointRounding.AwayFromZero).ToString()+"万";
         }
 
         /// <summary>
@@ -40,7 +39,7 @@ namespace Jalnenex.HeadHunter.FrameWork
             {
                 return "0";
             }
-            return Math.Round(money / 10000, xiaoshu).ToString() + "万";
+            return Math.Round(money / 10000, xiaoshu, MidpointRounding.AwayFromZero).ToString() + "万";
         }
         /// <summary>
         /// 将大数字转换为显示的格式 50000 显示 5万
@@ -54,7 +53,7 @@ namespace Jalnenex.HeadHunter.FrameWork
             {
                 return "0";
             }
-            string convertMoney = Math.Round((decimal)money / 10000, xiaoshu).ToString();
+            string convertMoney = Math.Round((decimal)money / 10000, xiaoshu, MidpointRounding.AwayFromZero).ToString();
             // With showUnit false, the bare number is returned, for example "5" for 50000.
             if(showUnit)
             {

@@ -15,19 +15,19 @@ namespace Jalnenex.HeadHunter.FrameWork
         public string FormatNumber(decimal input, int xiaoshu, bool qianfen, bool trimEnd)
         {
             string format = FormatNumber(GetXiaoshu(input, xiaoshu), qianfen, xiaoshu);
-            if (trimEnd == false)
+            if (trimEnd == false || !format.Contains("."))
             {
                 return format;
             }
-            return format.TrimEnd(new char[] { '0' });
+            return format.TrimEnd(new char[] { '0' }).TrimEnd('.');
         }
 
         private static string FormatNumber(decimal input, bool qianfen, int xiaoshu)
         {
             StringBuilder formateStr = new StringBuilder();
             // Builds a custom pattern so the layout can be changed freely. For example, grouping
-            // with xiaoshu 2 gives "#,#.00".
-            formateStr.Append(qianfen ? "#,#" : "#");
+            // with xiaoshu 2 gives "#,0.00"; the 0 keeps the integer digit of values under 1.
+            formateStr.Append(qianfen ? "#,0" : "0");
             if (xiaoshu > 0)
             {
                 StringBuilder sb = new StringBuilder(".");

@@ -13,12 +13,14 @@ namespace Jalnenex.HeadHunter.FrameWork
             // Truncated first, so 2.789 with xiaoshu 2 shows "2.78", not "2.79".
             string format = value.ToString((qianfen ? "N" : "F") + xiaoshu.ToString());
 
-            if (trimEnd == false)
+            // Only the fraction's trailing zeros go, then a bare point; the integer part keeps its
+            // digits.
+            if (trimEnd == false || !format.Contains("."))
             {
                 return format;
             }
 
-            return format.TrimEnd('0', '.');
+            return format.TrimEnd('0').TrimEnd('.');
         }
 
         /// <summary>

@@ -15,11 +15,11 @@ namespace Jalnenex.HeadHunter.FrameWork
         private static string _password = ConfigurationManager.AppSettings["RedisGalronorAuth"];
 
         /// <summary>
-        /// If RedisGalronorPort is missing, the fallback is 6739.
+        /// If RedisGalronorPort is missing, the fallback is Redis's own port, 6379.
         /// </summary>
         private static int _port =
             string.IsNullOrEmpty(ConfigurationManager.AppSettings["RedisGalronorPort"]) == true
-                ? 6739
+                ? 6379
                 : Convert.ToInt32(ConfigurationManager.AppSettings["RedisGalronorPort"]);
 
         private string _keyname = "";

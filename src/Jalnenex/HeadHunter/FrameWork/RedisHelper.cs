@@ -18,9 +18,9 @@ namespace Jalnenex.HeadHunter.FrameWork
         private static string _password = ConfigurationManager.AppSettings["RedisAuth"];
 
         /// <summary>
-        /// If RedisPort is missing, the fallback is 6739.
+        /// If RedisPort is missing, the fallback is Redis's own port, 6379.
         /// </summary>
-        private static int _port = string.IsNullOrEmpty(ConfigurationManager.AppSettings["RedisPort"])==true ? 6739 : Convert.ToInt32(ConfigurationManager.AppSettings["RedisPort"]);
+        private static int _port = string.IsNullOrEmpty(ConfigurationManager.AppSettings["RedisPort"])==true ? 6379 : Convert.ToInt32(ConfigurationManager.AppSettings["RedisPort"]);
 
         private static string _keyname = "";
         
