@@ -27,12 +27,12 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
             return new MemoryStream(stream.ToArray());
         }
 
-        private static void Person(ISheet sheet, int row, string name, double age)
+        private static IRow Person(ISheet sheet, int row, string name, double age)
         {
             IRow r = sheet.CreateRow(row);
             r.CreateCell(0).SetCellValue(name);
             r.CreateCell(1).SetCellValue(age);
-            r.CreateCell(2).SetCellFormula("B" + (row + 1) + "*100");
+            return r;
         }
 
         private static object[] Row(DataTable table, int index)
@@ -43,7 +43,7 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
         [Fact]
         public void ReadExcel_FromAStreamOrAPath()
         {
-            MemoryStream xls = Xls(sheet => Person(sheet, 1, "张三", 30));
+            MemoryStream xls = Xls(sheet => Person(sheet, 1, "张三", 30).CreateCell(2).SetCellFormula("B2*100"));
             string path = Path.GetTempFileName();
             File.WriteAllBytes(path, xls.ToArray());
 
@@ -83,15 +83,15 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
         {
             MemoryStream xls = Xls(sheet =>
             {
-                Person(sheet, 1, "张三", 30);
+                Person(sheet, 1, "张三", 30).CreateCell(2).SetCellValue(1234.5);
                 Person(sheet, 2, "李四", 2.5);
             });
 
             DataTable table = ExcelHelper.ImportExcelToDataTable(xls);
 
             Assert.Equal(new[] { "姓名", "年龄", "奖金" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(new object[] { "张三", "30", "3000" }, Row(table, 0));
-            Assert.Equal(new object[] { "李四", "2.5", "250" }, Row(table, 1));
+            Assert.Equal(new object[] { "张三", "30", "1234.5" }, Row(table, 0));
+            Assert.Equal(new object[] { "李四", "2.5", "" }, Row(table, 1));
         }
     }
 }

@@ -11,12 +11,10 @@ namespace Aspose.Cells
     public class Cells
     {
         private readonly ISheet _sheet;
-        private readonly IFormulaEvaluator _evaluator;
 
-        internal Cells(IWorkbook workbook, ISheet sheet)
+        internal Cells(ISheet sheet)
         {
             _sheet = sheet;
-            _evaluator = workbook.GetCreationHelper().CreateFormulaEvaluator();
         }
 
         /// <summary>
@@ -48,7 +46,8 @@ namespace Aspose.Cells
         }
 
         /// <summary>
-        /// Each cell as the text it shows; with exportColumnName the first row names the columns.
+        /// Each cell as the text it shows, a formula as the result stored with it; with
+        /// exportColumnName the first row names the columns.
         /// </summary>
         public DataTable ExportDataTableAsString(int firstRow, int firstColumn, int totalRows, int totalColumns, bool exportColumnName)
         {
@@ -73,7 +72,22 @@ namespace Aspose.Cells
         private string Text(DataFormatter formatter, int rowIndex, int columnIndex)
         {
             ICell cell = _sheet.GetRow(rowIndex)?.GetCell(columnIndex);
-            return cell == null ? string.Empty : formatter.FormatCellValue(cell, _evaluator);
+            if (cell == null || cell.CellType != CellType.Formula)
+            {
+                return formatter.FormatCellValue(cell);
+            }
+            // NPOI's formula evaluator is not used: under Mono its cache fails on negative hash codes.
+            switch (cell.CachedFormulaResultType)
+            {
+                case CellType.Numeric:
+                    return formatter.FormatRawCellContents(cell.NumericCellValue, cell.CellStyle.DataFormat, cell.CellStyle.GetDataFormatString());
+                case CellType.String:
+                    return cell.StringCellValue;
+                case CellType.Boolean:
+                    return cell.BooleanCellValue ? "TRUE" : "FALSE";
+                default:
+                    return string.Empty;
+            }
         }
     }
 }

@@ -8,9 +8,9 @@ namespace Aspose.Cells
     /// </summary>
     public class Worksheet
     {
-        internal Worksheet(IWorkbook workbook, ISheet sheet)
+        internal Worksheet(ISheet sheet)
         {
-            Cells = new Cells(workbook, sheet);
+            Cells = new Cells(sheet);
         }
 
         public Cells Cells { get; }

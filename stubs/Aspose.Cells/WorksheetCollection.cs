@@ -17,7 +17,7 @@ namespace Aspose.Cells
 
         public Worksheet this[int index]
         {
-            get { return new Worksheet(_workbook, _workbook.GetSheetAt(index)); }
+            get { return new Worksheet(_workbook.GetSheetAt(index)); }
         }
     }
 }
