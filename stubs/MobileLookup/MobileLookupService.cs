@@ -1,7 +1,7 @@
 // Stand-in for the mobile-number lookup service that MobileCheck calls, which can't be reached
-// here. A caller starts it on a loopback port and points the web proxy at it; MobileCheck's URL
-// stays as written. No served package knows a number's province, carrier or city, so those come
-// back empty.
+// here. A caller starts it on a port and points the web proxy at 127.0.0.1 on that port;
+// MobileCheck's URL stays as written. No served package knows a number's province, carrier or
+// city, so those come back empty.
 using System;
 using System.Net;
 using System.Text;
@@ -19,7 +19,9 @@ namespace MobileLookup
         private readonly HttpListener _listener = new HttpListener();
 
         /// <summary>
-        /// Listens on the port for requests sent through it as a proxy, whatever host they name.
+        /// Listens on the port for requests sent through it as a proxy. A proxied request names the
+        /// service's host, not this one, so the prefix takes any host ("*"), which HttpListener
+        /// binds on all of this machine's addresses; callers reach it on 127.0.0.1.
         /// </summary>
         public MobileLookupService(int port)
         {
