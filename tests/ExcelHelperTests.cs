@@ -79,6 +79,23 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
         }
 
         [Fact]
+        public void ReadExcel_TakesAHeaderWithAGap_AndLeavesCellsPastTheHeader()
+        {
+            MemoryStream xls = Xls(sheet =>
+            {
+                sheet.GetRow(0).CreateCell(4).SetCellValue("备注");
+                IRow row = Person(sheet, 1, "张三", 30);
+                row.CreateCell(4).SetCellValue("优");
+                row.CreateCell(6).SetCellValue("表外");
+            });
+
+            DataTable table = ExcelHelper.ReadExcel(xls);
+
+            Assert.Equal(new[] { "姓名", "年龄", "奖金", "Column1", "备注" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new object[] { "张三", "30", DBNull.Value, DBNull.Value, "优" }, Row(table, 0));
+        }
+
+        [Fact]
         public void ImportExcelToDataTable_GivesTheFirstSheetAsText()
         {
             MemoryStream xls = Xls(sheet =>

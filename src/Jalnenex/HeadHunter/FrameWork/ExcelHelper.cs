@@ -74,7 +74,8 @@ namespace Jalnenex.HeadHunter.FrameWork
             for (int l = 0; l < columnCount; l++)
             {
                 ICell cell = headerRow.GetCell(l);
-                dtTale.Columns.Add(cell.ToString());
+                // A missing header cell gets the DataTable's default name, such as "Column1".
+                dtTale.Columns.Add(cell == null ? string.Empty : cell.ToString());
             }
             // Skips the header row, which has already become the column names.
             rows.MoveNext();
@@ -90,7 +91,8 @@ namespace Jalnenex.HeadHunter.FrameWork
                     break;
                 }
                 DataRow dr = dtTale.NewRow();
-                for (int i = 0; i < row.LastCellNum; i++)
+                // Cells to the right of the last header cell have no column and are left out.
+                for (int i = 0; i < row.LastCellNum && i < columnCount; i++)
                 {
                     ICell cell = row.GetCell(i);
                     if (cell == null)
