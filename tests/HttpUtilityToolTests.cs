@@ -1,4 +1,5 @@
 using System.Net;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -24,7 +25,7 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
         }
 
         [Fact]
-        public void ResumeJobPost_KeepsTheErrorBody_WhereThePostsThrow()
+        public void ResumeJobPost_KeepsTheErrorBody_WhereThePostsThrow_AndThrowsWithoutAResponse()
         {
             using (var server = new EchoServer())
             {
@@ -33,13 +34,22 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
                 Assert.Equal("POST|application/json||{}", new HttpUtilityTool(url).ResumeJobPost("{}"));
                 Assert.Throws<WebException>(() => new HttpUtilityTool(url).PostMoths("{}"));
             }
+
+            // A listener that never answers, so the request times out with no response.
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            string silentUrl = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/";
+            Assert.Throws<WebException>(() => new HttpUtilityTool(silentUrl).ResumeJobPost("{}"));
+            silent.Stop();
         }
 
         [Fact]
-        public void UnicodeEscapes_AreDecoded()
+        public void UnicodeEscapes_AreDecoded_OtherEscapesKept()
         {
             Assert.Equal("中文", HttpUtilityTool.UnicodeToString("\\u4e2d\\u6587"));
             Assert.Equal("{\"name\":\"张三\",\"ok\":true}", HttpUtilityTool.getResult("{\"name\":\"\\u5f20\\u4e09\",\"ok\":true}"));
+            Assert.Equal("{\"say\":\"\\\"嗨\\\"\\n\"}", HttpUtilityTool.getResult("{\"say\":\"\\\"\\u55e8\\\"\\n\"}"));
+            Assert.Equal("C:\\temp", HttpUtilityTool.getResult("C:\\temp"));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace Jalnenex.HeadHunter.FrameWork
@@ -161,15 +162,15 @@ namespace Jalnenex.HeadHunter.FrameWork
             }
 
             // Unlike the other posts, a WebException still yields the server's body. A failure
-            // without a response, such as a timeout, leaves ex.Response null.
+            // without a response, such as a timeout, is thrown on as the WebException.
             HttpWebResponse httpResponse;
             try
             {
                 httpResponse = (HttpWebResponse)Request.GetResponse();
             }
-            catch (WebException ex)
+            catch (WebException ex) when (ex.Response is HttpWebResponse)
             {
-                httpResponse = ex.Response as HttpWebResponse;
+                httpResponse = (HttpWebResponse)ex.Response;
             }
 
             var stream = httpResponse.GetResponseStream();
@@ -209,7 +210,8 @@ namespace Jalnenex.HeadHunter.FrameWork
             for (int i = 0; i < result.Length; i++)
             {
                 var chartStr = result[i];
-                if (chartStr == '\\')
+                // Only a \uXXXX escape is decoded; any other backslash is kept as it is.
+                if (chartStr == '\\' && i + 6 <= result.Length && Regex.IsMatch(result.Substring(i, 6), @"^\\u[0-9a-fA-F]{4}$"))
                 {
                     string output = result.Substring(i, 6);
                     string srcText = UnicodeToString(output);
