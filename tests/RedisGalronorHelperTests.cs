@@ -48,6 +48,19 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
         }
 
         [Fact]
+        public void AHelperForAnotherServer_LeavesTheConfiguredOne()
+        {
+            using (var other = new SecondRedis())
+            {
+                Assert.True(new RedisGalronorHelper("127.0.0.1", other.Port, null, _key).SetHash("a", "other"));
+                Assert.True(new RedisGalronorHelper(_key).SetHash("a", "configured"));
+
+                Assert.Equal("other", new RedisGalronorHelper("127.0.0.1", other.Port, null, _key).GetHash("a"));
+            }
+            Assert.Equal("configured", new RedisGalronorHelper(_key).GetHash("a"));
+        }
+
+        [Fact]
         public void WithoutAPortSetting_ReachesRedisOnItsOwnPort()
         {
             PortlessConfig.Run(_key, SetInPortlessDomain);

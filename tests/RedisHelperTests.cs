@@ -42,6 +42,31 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
         }
 
         [Fact]
+        public void TwoHelpers_KeepTheirOwnHashAndClient()
+        {
+            var first = new RedisHelper(_key);
+            var second = new RedisHelper(_key + ":2");
+
+            Assert.True(first.SetHash("a", "1"));
+            Assert.True(second.SetHash("b", "2"));
+
+            Assert.Equal(new Dictionary<string, string> { { "a", "1" } }, new RedisHelper(_key).GetAllHash());
+        }
+
+        [Fact]
+        public void AHelperForAnotherServer_LeavesTheConfiguredOne()
+        {
+            using (var other = new SecondRedis())
+            {
+                Assert.True(new RedisHelper("127.0.0.1", other.Port, null, _key).SetHash("a", "other"));
+                Assert.True(new RedisHelper(_key).SetHash("a", "configured"));
+
+                Assert.Equal("other", new RedisHelper("127.0.0.1", other.Port, null, _key).GetHash("a"));
+            }
+            Assert.Equal("configured", new RedisHelper(_key).GetHash("a"));
+        }
+
+        [Fact]
         public void WithoutAPortSetting_ReachesRedisOnItsOwnPort()
         {
             PortlessConfig.Run(_key, SetInPortlessDomain);

@@ -5,9 +5,9 @@ using ServiceStack.Redis;
 namespace Jalnenex.HeadHunter.FrameWork
 {
     /// <summary>
-    /// Like RedisHelper, but the client and key are per instance and an optional database index can
-    /// be chosen. Host, port and password stay static, so the four-argument constructor still
-    /// changes them for every later instance.
+    /// Like RedisHelper, but an optional database index can be chosen. The configured host, port
+    /// and password are static; the four-argument constructor connects to its own server and
+    /// leaves them as they are.
     /// </summary>
     public class RedisGalronorHelper : ICacheServer
     {
@@ -27,15 +27,12 @@ namespace Jalnenex.HeadHunter.FrameWork
 
         public RedisGalronorHelper(string host, int port, string password, string keyName)
         {
-            _host = host;
-            _password = password;
-            _port = port;
             _keyname = keyName;
 
-            if (String.IsNullOrEmpty(_password))
-                _client = new RedisClient(_host, _port);
+            if (String.IsNullOrEmpty(password))
+                _client = new RedisClient(host, port);
             else
-                _client = new RedisClient(_host, _port, _password);
+                _client = new RedisClient(host, port, password);
         }
 
         /// <summary>
@@ -130,13 +127,14 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// </summary>
         public bool RemoveHash(string key)
         {
+            bool removed = false;
             if (_client.HashContainsEntry(_keyname, key))
             {
                 //如果已经存在则删除
-                _client.RemoveEntryFromHash(_keyname, key);
+                removed = _client.RemoveEntryFromHash(_keyname, key);
             }
             _client.Dispose();
-            return false;
+            return removed;
         }
 
         /// <summary>

@@ -11,8 +11,8 @@ namespace Jalnenex.HeadHunter.FrameWork
     public class RedisHelper : ICacheServer
     {
         /// <summary>
-        /// These values are static and shared by every instance. The four-argument constructor
-        /// overwrites them for all later instances.
+        /// The configured server, shared by every key-only instance. The four-argument constructor
+        /// connects to its own server and leaves these as they are.
         /// </summary>
         private static string _host = ConfigurationManager.AppSettings["RedisUrl"];
         private static string _password = ConfigurationManager.AppSettings["RedisAuth"];
@@ -22,24 +22,21 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// </summary>
         private static int _port = string.IsNullOrEmpty(ConfigurationManager.AppSettings["RedisPort"])==true ? 6379 : Convert.ToInt32(ConfigurationManager.AppSettings["RedisPort"]);
 
-        private static string _keyname = "";
+        private string _keyname = "";
         
         /// <summary>
-        /// Static, so each new instance replaces the client for every instance in the AppDomain.
+        /// Each instance has its own client.
         /// </summary>
-        private static IRedisClient _client;
+        private IRedisClient _client;
 
         public RedisHelper(string host, int port, string password, string keyName)
         {
-            _host = host;
-            _password = password;
-            _port = port;
             _keyname = keyName;
 
-            if (String.IsNullOrEmpty(_password))
-                _client = new RedisClient(_host, _port);
+            if (String.IsNullOrEmpty(password))
+                _client = new RedisClient(host, port);
             else
-                _client = new RedisClient(_host, _port, _password);
+                _client = new RedisClient(host, port, password);
         }
 
         public RedisHelper( string keyName)
@@ -105,14 +102,15 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// </summary>
         public bool RemoveHash(string key)
         {
+            bool removed = false;
             if (_client.HashContainsEntry(_keyname, key))
             {
                 //如果已经存在则删除
-                _client.RemoveEntryFromHash(_keyname, key);
+                removed = _client.RemoveEntryFromHash(_keyname, key);
                 
             }
 
-            return false;
+            return removed;
         }
 
         /// <summary>
