@@ -13,6 +13,7 @@ namespace Jalnenex.HeadHunter.FrameWork.Tests
             Assert.False("1380013".IsTelephone());
             Assert.True("hr@example.com".IsEmail());
             Assert.False("hr.example.com".IsEmail());
+            Assert.False("写信到 hr@example.com 即可".IsEmail());
         }
 
         [Fact]

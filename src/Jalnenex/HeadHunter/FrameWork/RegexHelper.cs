@@ -18,7 +18,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             return
                 Regex.IsMatch(email,
-                              @"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+                              @"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
         }
 
         /// <summary>
