@@ -23,11 +23,12 @@ namespace Jalnenex.HeadHunter.FrameWork
         public static List<T> PageList(IQueryable<T> query, int start, int limit, string sort, string dir)
         {
             // start is a 1-based page number, not a row offset. start 3 with limit 20 skips 40
-            // rows and takes 20. Outside this range, the query is returned unsorted and unpaged.
+            // rows and takes 20; start 0 takes the first page. Outside this range, the query is
+            // returned unsorted and unpaged.
             if (start >= 0 && limit > 0)
             {
                 query = SortList(query, sort, dir)
-                    .Skip((start - 1) * limit)
+                    .Skip((Math.Max(start, 1) - 1) * limit)
                     .Take(limit);
             }
             return query.ToList();
@@ -89,7 +90,7 @@ namespace Jalnenex.HeadHunter.FrameWork
             count = query.Count();
             if (start >= 0 && limit > 0)
             {
-                query = query.Skip((start - 1) * limit)
+                query = query.Skip((Math.Max(start, 1) - 1) * limit)
                     .Take(limit);
             }
             return query.ToList();
