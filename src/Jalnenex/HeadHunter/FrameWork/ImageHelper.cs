@@ -205,11 +205,13 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             using (Stream ConvertedStream = new MemoryStream(ImageHelper.GetCutResult(srcImg, x, y, width, height, outputWith, outputHeight)))
             {
-                // An image from FromStream needs its stream open, so it is saved before the using
-                // block closes the stream. Save(filename) keeps the decoded JPEG format whatever
-                // the extension.
-                Image sourceImg = Image.FromStream(ConvertedStream);
-                sourceImg.Save(filename);
+                // An image from FromStream needs its stream open, so it is saved and disposed before
+                // the using block closes the stream. Save(filename) keeps the decoded JPEG format
+                // whatever the extension.
+                using (Image sourceImg = Image.FromStream(ConvertedStream))
+                {
+                    sourceImg.Save(filename);
+                }
             }
         }
 

@@ -20,7 +20,11 @@ namespace Jalnenex.HeadHunter.FrameWork
             {
                 bitmap = new Bitmap(1, 1);
                 // The 1x1 bitmap exists only to get a Graphics for measuring.
-                SizeF sizef = System.Drawing.Graphics.FromImage(bitmap).MeasureString(text, font, PointF.Empty, textFormat);
+                SizeF sizef;
+                using (Graphics measuring = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    sizef = measuring.MeasureString(text, font, PointF.Empty, textFormat);
+                }
 
                 // The cast drops the fraction, so one pixel is added. For example, a width of 52.7
                 // becomes 53.
@@ -36,11 +40,16 @@ namespace Jalnenex.HeadHunter.FrameWork
                 bitmap = new Bitmap(rect.Width, rect.Height);
             }
 
-            Graphics g = Graphics.FromImage(bitmap);
-            g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (SolidBrush backBrush = new SolidBrush(backColor))
+            using (SolidBrush fontBrush = new SolidBrush(fontColor))
+            {
+                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 
-            g.FillRectangle(new SolidBrush(backColor), rect);
-            g.DrawString(text, font, new SolidBrush(fontColor), rect, textFormat);
+                g.FillRectangle(backBrush, rect);
+                g.DrawString(text, font, fontBrush, rect, textFormat);
+            }
+            textFormat.Dispose();
 
             return bitmap;
         }
