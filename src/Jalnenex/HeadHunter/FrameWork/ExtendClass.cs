@@ -51,8 +51,8 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// <returns></returns>
         public static byte[] ToByte(this Stream stream)
         {
-            byte[] bytes = new byte[stream.Length];
-            stream.Read(bytes, 0, bytes.Length);
+            // Read by the overload below, which goes on until the stream gives no more bytes.
+            byte[] bytes = stream.ToByte(stream.Length);
             // 设置当前流的位置为流的开始
             stream.Seek(0, SeekOrigin.Begin);
             return bytes;

@@ -232,7 +232,7 @@ namespace Jalnenex.HeadHunter.FrameWork
                              new PhoneArea("235", "998", "乌兹别克斯坦"),
                              new PhoneArea("236", "678", "瓦努阿图"),
                              new PhoneArea("237", "58", "委内瑞拉"),
-                             new PhoneArea("238", "1340", "维尔京群岛(英)"),
+                             new PhoneArea("238", "1284", "维尔京群岛(英)"),
                              new PhoneArea("242", "967", "也门"),
                              new PhoneArea("243", "381", "南斯拉夫"),
                              new PhoneArea("244", "260", "赞比亚"),
