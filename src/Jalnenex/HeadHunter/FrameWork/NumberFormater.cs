@@ -15,7 +15,6 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// <returns></returns>
         public static string ConvertLargeMoney(this decimal money,int xiaoshu=0)
         {
-            string strMoney = string.Empty;
             // Zero and negative amounts both show "0".
             if (money <= 0)
             {
@@ -33,7 +32,6 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// <returns></returns>
         public static string ConvertLargeMoneyExpand(this decimal money, int xiaoshu = 0)
         {
-            string strMoney = string.Empty;
             // Only exactly zero shows "0". -50000 shows "-5万".
             if (money == 0)
             {

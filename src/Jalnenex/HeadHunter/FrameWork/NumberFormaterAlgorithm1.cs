@@ -30,7 +30,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             if (length == 0)
                 return (decimal)((long)input);
-            decimal num = (decimal)Math.Pow(10.0, (double)length);
+            decimal num = (decimal)Math.Pow(10.0, length);
             return Math.Truncate(input * num) / num;
         }
 
@@ -43,7 +43,7 @@ namespace Jalnenex.HeadHunter.FrameWork
             {
                 xiaoshu = 0;
             }
-            if (qianfen == true)
+            if (qianfen)
                 return value.ToString("N" + xiaoshu.ToString());
             else
                 return value.ToString("F" + xiaoshu.ToString());

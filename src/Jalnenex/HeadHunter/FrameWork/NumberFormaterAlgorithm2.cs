@@ -19,7 +19,7 @@ namespace Jalnenex.HeadHunter.FrameWork
             {
                 return format;
             }
-            return format.TrimEnd(new char[] { '0' }).TrimEnd('.');
+            return format.TrimEnd('0').TrimEnd('.');
         }
 
         private static string FormatNumber(decimal input, bool qianfen, int xiaoshu)
@@ -44,8 +44,8 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             // Example: 1234.567 with xiaoshu 2 becomes 123456.7, is truncated to 123456, and ends
             // as 1234.56.
-            decimal fcator = (decimal)Math.Pow(10, xiaoshu);
-            return Math.Truncate(input * fcator) / fcator;
+            decimal factor = (decimal)Math.Pow(10, xiaoshu);
+            return Math.Truncate(input * factor) / factor;
         }
     }
 }

@@ -28,8 +28,8 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// </summary>
         public static decimal GetXiaoshu(decimal input, int xiaoshu)
         {
-            decimal fcator = (decimal)Math.Pow(10, xiaoshu);
-            return Math.Truncate(input * fcator) / fcator;
+            decimal factor = (decimal)Math.Pow(10, xiaoshu);
+            return Math.Truncate(input * factor) / factor;
         }
     }
 }
