@@ -45,7 +45,7 @@ namespace Jalnenex.HeadHunter.FrameWork
                 requestStream.Write(v, 0, v.Length);
                 // The response is always decoded as UTF-8, whatever charset the server declares.
                 using (StreamReader streamReader =
-                    new StreamReader(((HttpWebResponse) request.GetResponse()).GetResponseStream(), Encoding.UTF8))
+                    new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8))
                 {
                     return streamReader.ReadToEnd();
                 }

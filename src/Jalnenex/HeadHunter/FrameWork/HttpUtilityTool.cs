@@ -54,7 +54,7 @@ namespace Jalnenex.HeadHunter.FrameWork
             }
             // GetResponse throws WebException on a 4xx or 5xx status, so an error body never
             // reaches the caller here.
-            using (var sr = new StreamReader(((HttpWebResponse)Request.GetResponse()).GetResponseStream(), Encoding.UTF8))
+            using (var sr = new StreamReader(Request.GetResponse().GetResponseStream(), Encoding.UTF8))
             {
                 return sr.ReadToEnd();
             }
@@ -69,14 +69,13 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             Request.Method = "POST";
             Request.ContentType = "application/json;charset=UTF-8";
-            string paraUrlCoded = param;
-            byte[] payload = System.Text.Encoding.UTF8.GetBytes(paraUrlCoded);
+            byte[] payload = Encoding.UTF8.GetBytes(param);
             // ContentLength must be set before GetRequestStream and must equal the bytes written.
             Request.ContentLength = payload.Length;
             Stream writer = Request.GetRequestStream();
             writer.Write(payload, 0, payload.Length);
             writer.Close();
-            using (var sr = new StreamReader(((HttpWebResponse)Request.GetResponse()).GetResponseStream(), Encoding.UTF8))
+            using (var sr = new StreamReader(Request.GetResponse().GetResponseStream(), Encoding.UTF8))
             {
                 return sr.ReadToEnd();
             }
@@ -90,8 +89,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             this.Request.Method = "POST";
             this.Request.ContentType = "application/json;charset=UTF-8";
-            string paraUrlCoded = param;
-            byte[] payload = Encoding.UTF8.GetBytes(paraUrlCoded);
+            byte[] payload = Encoding.UTF8.GetBytes(param);
             this.Request.ContentLength = payload.Length;
             // The token header is added only when a token is given.
             if (!string.IsNullOrEmpty(token))
@@ -113,15 +111,14 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             Request.Method = "POST";
             Request.ContentType = "application/json;charset=UTF-8";
-            string paraUrlCoded = param;
-            byte[] payload = System.Text.Encoding.UTF8.GetBytes(paraUrlCoded);
+            byte[] payload = Encoding.UTF8.GetBytes(param);
             Request.ContentLength = payload.Length;
             // The header name comes from the caller and defaults to "token".
             Request.Headers[tokenName] = token;
             Stream writer = Request.GetRequestStream();
             writer.Write(payload, 0, payload.Length);
             writer.Close();
-            using (var sr = new StreamReader(((HttpWebResponse)Request.GetResponse()).GetResponseStream(), Encoding.UTF8))
+            using (var sr = new StreamReader(Request.GetResponse().GetResponseStream(), Encoding.UTF8))
             {
                 return sr.ReadToEnd();
             }
@@ -154,8 +151,6 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             Request.Method = "POST";
             Request.ContentType = "application/json";
-            string paraUrlCoded = jsonParas;
-            byte[] payload = System.Text.Encoding.UTF8.GetBytes(paraUrlCoded);
             using (StreamWriter streamWriter = new StreamWriter(Request.GetRequestStream()))
             {
                 streamWriter.Write(jsonParas);
@@ -193,12 +188,11 @@ namespace Jalnenex.HeadHunter.FrameWork
             var len = srcText.Length / 6;
             for (int i = 0; i <= len - 1; i++)
             {
-                string str = "";
-                str = src.Substring(0, 6).Substring(2);  //Unicode
+                string str = src.Substring(0, 6).Substring(2);  //Unicode
                 src = src.Substring(6);
                 byte[] bytes = new byte[2];
-                bytes[1] = byte.Parse(int.Parse(str.Substring(0, 2), System.Globalization.NumberStyles.HexNumber).ToString());
-                bytes[0] = byte.Parse(int.Parse(str.Substring(2, 2), System.Globalization.NumberStyles.HexNumber).ToString());
+                bytes[1] = byte.Parse(str.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
+                bytes[0] = byte.Parse(str.Substring(2, 2), System.Globalization.NumberStyles.HexNumber);
                 dst += Encoding.Unicode.GetString(bytes);
             }
 
@@ -209,9 +203,8 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             for (int i = 0; i < result.Length; i++)
             {
-                var chartStr = result[i];
                 // Only a \uXXXX escape is decoded; any other backslash is kept as it is.
-                if (chartStr == '\\' && i + 6 <= result.Length && Regex.IsMatch(result.Substring(i, 6), @"^\\u[0-9a-fA-F]{4}$"))
+                if (result[i] == '\\' && i + 6 <= result.Length && Regex.IsMatch(result.Substring(i, 6), @"^\\u[0-9a-fA-F]{4}$"))
                 {
                     string output = result.Substring(i, 6);
                     string srcText = UnicodeToString(output);
@@ -232,8 +225,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// </summary>
         public void Dispose()
         {
-            if (Request != null)
-                Request = null;
+            Request = null;
             GC.SuppressFinalize(this);
         }
 
