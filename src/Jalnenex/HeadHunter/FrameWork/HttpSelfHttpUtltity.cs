@@ -14,20 +14,10 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             get
             {
-                string ok;
                 var ipHostEntry = Dns.GetHostByName(Dns.GetHostName());
                 var address = ipHostEntry.AddressList;
-                // Both branches take the first address, so the result is whatever the resolver
-                // lists first.
-                if (address.Length > 1)
-                {
-                    ok = address[0].ToString();
-                }
-                else
-                {
-                    ok = address[0].ToString();
-                }
-                return ok;
+                // The result is whatever address the resolver lists first.
+                return address[0].ToString();
             }
         }
     }

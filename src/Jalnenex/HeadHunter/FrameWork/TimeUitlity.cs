@@ -20,32 +20,32 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// <returns></returns>
         public static string TimeRegion(int hour)
         {
-            string ok;
+            string region;
             // The bounds are half-open, so hour 6 is 上午 and hour 12 is 中午.
             if (0 <= hour && hour < 6)
             {
-                ok = "凌晨";
+                region = "凌晨";
             }
             else if (6 <= hour && hour < 12)
             {
-                ok = "上午";
+                region = "上午";
             }
             else if (12 <= hour && hour < 13)
             {
-                ok = "中午";
+                region = "中午";
             }
             else if (13 <= hour && hour < 19)
             {
-                ok = "下午";
+                region = "下午";
             }
             else
             {
                 // Every hour from 19 up lands here, and so does any value outside 0 to 23,
                 // negative ones included.
-                ok = "晚上";
+                region = "晚上";
             }
 
-            return ok;
+            return region;
         }
 
         /// <summary>
