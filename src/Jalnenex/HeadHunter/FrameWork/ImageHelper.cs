@@ -28,29 +28,29 @@ namespace Jalnenex.HeadHunter.FrameWork
                 // Example: target 200x100 (ratio 2), source 1000x800 (ratio 1.25). Full width is
                 // kept and height becomes 1000/2 = 500, so the crop is (0,150,1000,500), then
                 // scaled to 200x100.
-                double BaiLi = AWidth * 1.0 / AHeight;     //切面的宽高比例
-                double OriginalRatio = InputImage.Width * 1.0 / InputImage.Height;   //原图片宽高比例      
+                double targetRatio = AWidth * 1.0 / AHeight;     //切面的宽高比例
+                double originalRatio = InputImage.Width * 1.0 / InputImage.Height;   //原图片宽高比例      
 
                 // When the source is wider than the target ratio, full height is kept and equal
                 // strips are trimmed from the left and right.
-                double TmpWidth = (OriginalRatio > BaiLi ? InputImage.Height * BaiLi : InputImage.Width);   //相对位置                                                                   
-                double tmpHeight = (OriginalRatio > BaiLi ? InputImage.Height : InputImage.Width / BaiLi);   //相对位置
+                double cropWidth = (originalRatio > targetRatio ? InputImage.Height * targetRatio : InputImage.Width);   //相对位置                                                                   
+                double cropHeight = (originalRatio > targetRatio ? InputImage.Height : InputImage.Width / targetRatio);   //相对位置
                 // The offset is rounded (banker's rounding) but the size is truncated, so the crop
                 // can shift by one pixel.
-                Rectangle FromR = new Rectangle(System.Convert.ToInt32((InputImage.Width - TmpWidth) / 2),
-                                                System.Convert.ToInt32((InputImage.Height - tmpHeight) / 2),
-                                    (int)TmpWidth,
-                                    (int)tmpHeight);
+                Rectangle cropRect = new Rectangle(System.Convert.ToInt32((InputImage.Width - cropWidth) / 2),
+                                                System.Convert.ToInt32((InputImage.Height - cropHeight) / 2),
+                                    (int)cropWidth,
+                                    (int)cropHeight);
                 // Only one oversized side is enough to reach here. Example: a 150x300 source with
                 // a 200x100 target crops a 150x75 centre band and enlarges it to 200x100.
-                Rectangle ToR = new Rectangle(0, 0, AWidth, AHeight);
+                Rectangle targetRect = new Rectangle(0, 0, AWidth, AHeight);
                 using (Image ImageObj = new Bitmap(AWidth, AHeight))
                 {
                     using (Graphics OutGraphics = Graphics.FromImage(ImageObj))
                     {
                         OutGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
                         OutGraphics.SmoothingMode = SmoothingMode.HighQuality;
-                        OutGraphics.DrawImage(InputImage, ToR, FromR, GraphicsUnit.Pixel);
+                        OutGraphics.DrawImage(InputImage, targetRect, cropRect, GraphicsUnit.Pixel);
                     }
                     ImageCodecInfo myImageCodecInfo = null;
                     ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
@@ -80,23 +80,23 @@ namespace Jalnenex.HeadHunter.FrameWork
                 inputImage.Save(output, ImageFormat.Jpeg);
                 return;
             }
-            double BaiLi = AWidth * 1.0 / AHeight;     //切面的宽高比例
-            double OriginalRatio = inputImage.Width * 1.0 / inputImage.Height;   //原图片宽高比例      
+            double targetRatio = AWidth * 1.0 / AHeight;     //切面的宽高比例
+            double originalRatio = inputImage.Width * 1.0 / inputImage.Height;   //原图片宽高比例      
 
-            double TmpWidth = (OriginalRatio > BaiLi ? inputImage.Height * BaiLi : inputImage.Width);   //相对位置                                                                   
-            double tmpHeight = (OriginalRatio > BaiLi ? inputImage.Height : inputImage.Width / BaiLi);   //相对位置
-            Rectangle r2 = new Rectangle(System.Convert.ToInt32((inputImage.Width - TmpWidth) / 2d),
-                                            System.Convert.ToInt32((inputImage.Height - tmpHeight) / 2d),
-                                (int)TmpWidth,
-                                (int)tmpHeight);
-            Rectangle r1 = new Rectangle(0, 0, AWidth, AHeight);
+            double cropWidth = (originalRatio > targetRatio ? inputImage.Height * targetRatio : inputImage.Width);   //相对位置                                                                   
+            double cropHeight = (originalRatio > targetRatio ? inputImage.Height : inputImage.Width / targetRatio);   //相对位置
+            Rectangle cropRect = new Rectangle(System.Convert.ToInt32((inputImage.Width - cropWidth) / 2d),
+                                            System.Convert.ToInt32((inputImage.Height - cropHeight) / 2d),
+                                (int)cropWidth,
+                                (int)cropHeight);
+            Rectangle targetRect = new Rectangle(0, 0, AWidth, AHeight);
             using (Image img = new Bitmap(AWidth, AHeight))
             {
                 using (Graphics g = Graphics.FromImage(img))
                 {
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                     g.SmoothingMode = SmoothingMode.HighQuality;
-                    g.DrawImage(inputImage, r1, r2, GraphicsUnit.Pixel);
+                    g.DrawImage(inputImage, targetRect, cropRect, GraphicsUnit.Pixel);
                 }
                 ImageCodecInfo myImageCodecInfo = null;
                 ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
@@ -124,23 +124,23 @@ namespace Jalnenex.HeadHunter.FrameWork
                 inputImage.Save(filename, ImageFormat.Jpeg);
                 return;
             }
-            double BaiLi = AWidth * 1.0 / AHeight;     //切面的宽高比例
-            double OriginalRatio = inputImage.Width * 1.0 / inputImage.Height;   //原图片宽高比例      
+            double targetRatio = AWidth * 1.0 / AHeight;     //切面的宽高比例
+            double originalRatio = inputImage.Width * 1.0 / inputImage.Height;   //原图片宽高比例      
 
-            double TmpWidth = (OriginalRatio > BaiLi ? inputImage.Height * BaiLi : inputImage.Width);   //相对位置                                                                   
-            double tmpHeight = (OriginalRatio > BaiLi ? inputImage.Height : inputImage.Width / BaiLi);   //相对位置
-            Rectangle r2 = new Rectangle(System.Convert.ToInt32((inputImage.Width - TmpWidth) / 2d),
-                                            System.Convert.ToInt32((inputImage.Height - tmpHeight) / 2d),
-                                (int)TmpWidth,
-                                (int)tmpHeight);
-            Rectangle r1 = new Rectangle(0, 0, AWidth, AHeight);
+            double cropWidth = (originalRatio > targetRatio ? inputImage.Height * targetRatio : inputImage.Width);   //相对位置                                                                   
+            double cropHeight = (originalRatio > targetRatio ? inputImage.Height : inputImage.Width / targetRatio);   //相对位置
+            Rectangle cropRect = new Rectangle(System.Convert.ToInt32((inputImage.Width - cropWidth) / 2d),
+                                            System.Convert.ToInt32((inputImage.Height - cropHeight) / 2d),
+                                (int)cropWidth,
+                                (int)cropHeight);
+            Rectangle targetRect = new Rectangle(0, 0, AWidth, AHeight);
             using (Image img = new Bitmap(AWidth, AHeight))
             {
                 using (Graphics g = Graphics.FromImage(img))
                 {
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                     g.SmoothingMode = SmoothingMode.HighQuality;
-                    g.DrawImage(inputImage, r1, r2, GraphicsUnit.Pixel);
+                    g.DrawImage(inputImage, targetRect, cropRect, GraphicsUnit.Pixel);
                 }
                 ImageCodecInfo myImageCodecInfo = null;
                 ImageCodecInfo[] encoders = ImageCodecInfo.GetImageEncoders();
@@ -167,9 +167,9 @@ namespace Jalnenex.HeadHunter.FrameWork
         {
             using (var cuttedStream = new MemoryStream())
             {
-                using (Image cust = new Bitmap(width, height))
+                using (Image cut = new Bitmap(width, height))
                 {
-                    using (Graphics g = Graphics.FromImage(cust))
+                    using (Graphics g = Graphics.FromImage(cut))
                     {
                         g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                         g.SmoothingMode = SmoothingMode.HighQuality;
@@ -180,7 +180,7 @@ namespace Jalnenex.HeadHunter.FrameWork
                             GraphicsUnit.Pixel);
                     }
                     // 先将截图存储在内存流中
-                    cust.Save(cuttedStream, ImageFormat.Jpeg);
+                    cut.Save(cuttedStream, ImageFormat.Jpeg);
                 }
                 // 再将内存流压缩转换为输出尺寸
                 using (var convertedStream = new MemoryStream())
@@ -229,9 +229,9 @@ namespace Jalnenex.HeadHunter.FrameWork
             // Crop only, with no resizing, encoded as JPEG at default quality.
             using (var cuttedStream = new MemoryStream())
             {
-                using (Image cust = new Bitmap(width, height))
+                using (Image cut = new Bitmap(width, height))
                 {
-                    using (Graphics g = Graphics.FromImage(cust))
+                    using (Graphics g = Graphics.FromImage(cut))
                     {
                         g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                         g.SmoothingMode = SmoothingMode.HighQuality;
@@ -242,7 +242,7 @@ namespace Jalnenex.HeadHunter.FrameWork
                             GraphicsUnit.Pixel);
                     }
                     // 先将截图存储在内存流中
-                    cust.Save(cuttedStream, ImageFormat.Jpeg);
+                    cut.Save(cuttedStream, ImageFormat.Jpeg);
                 }
                 using (var fsReader = new BinaryReader(cuttedStream))
                 {
