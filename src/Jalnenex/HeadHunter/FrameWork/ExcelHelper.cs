@@ -64,7 +64,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// <returns></returns>
         private static DataTable GetSheetOfWorkbook(HSSFWorkbook hssfWorkbook)
         {
-            DataTable dtTale = new DataTable();
+            DataTable dataTable = new DataTable();
             ISheet sheet = hssfWorkbook.GetSheetAt(0);
             IEnumerator rows = sheet.GetRowEnumerator();
             // Column names come only from the header row of the first sheet.
@@ -75,7 +75,7 @@ namespace Jalnenex.HeadHunter.FrameWork
             {
                 ICell cell = headerRow.GetCell(l);
                 // A missing header cell gets the DataTable's default name, such as "Column1".
-                dtTale.Columns.Add(cell == null ? string.Empty : cell.ToString());
+                dataTable.Columns.Add(cell == null ? string.Empty : cell.ToString());
             }
             // Skips the header row, which has already become the column names.
             rows.MoveNext();
@@ -90,7 +90,7 @@ namespace Jalnenex.HeadHunter.FrameWork
                     //去除空行
                     break;
                 }
-                DataRow dr = dtTale.NewRow();
+                DataRow dr = dataTable.NewRow();
                 // Cells to the right of the last header cell have no column and are left out.
                 for (int i = 0; i < row.LastCellNum && i < columnCount; i++)
                 {
@@ -107,9 +107,9 @@ namespace Jalnenex.HeadHunter.FrameWork
                         FrmCell(dr, cell, i);
                     }
                 }
-                dtTale.Rows.Add(dr);
+                dataTable.Rows.Add(dr);
             }
-            return dtTale;
+            return dataTable;
         }
 
         /// <summary>

@@ -38,10 +38,10 @@ namespace Jalnenex.HeadHunter.FrameWork
             // name gives a repeated entry.
             foreach (var column in columns)
             {
-                PropertyInfo pro = properties.Where(p => p.Name == column).FirstOrDefault();
-                if (pro != null)
+                PropertyInfo property = properties.Where(p => p.Name == column).FirstOrDefault();
+                if (property != null)
                 {
-                    list.Add(pro);
+                    list.Add(property);
                 }
             }
             return list.ToArray();
