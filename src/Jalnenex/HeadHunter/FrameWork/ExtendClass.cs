@@ -89,13 +89,13 @@ namespace Jalnenex.HeadHunter.FrameWork
         public static DateTime ConvertDateTime(this long timestamp)
         {
             // The epoch is shifted to local time before the offset is added.
-            var Date = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+            var epoch = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
             // Only a 10-digit value is taken as seconds, e.g. 1700000000; any other length,
             // including a 13-digit one, is taken as milliseconds.
             if (timestamp.ToString().Length != 10)
-                return Date.AddMilliseconds(timestamp);
+                return epoch.AddMilliseconds(timestamp);
 
-            return Date.AddSeconds(timestamp);
+            return epoch.AddSeconds(timestamp);
         }
         /// <summary>
         /// 进行base64字符编码
@@ -158,9 +158,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         public static bool IsNullOrEmpty<T>(this Dictionary<T, T> input)
         {
             // A null dictionary counts as empty.
-            if (input == null || !input.Any())
-                return true;
-            return false;
+            return input == null || !input.Any();
         }
     }
 }
