@@ -18,7 +18,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// If RedisGalronorPort is missing, the fallback is Redis's own port, 6379.
         /// </summary>
         private static int _port =
-            string.IsNullOrEmpty(ConfigurationManager.AppSettings["RedisGalronorPort"]) == true
+            string.IsNullOrEmpty(ConfigurationManager.AppSettings["RedisGalronorPort"])
                 ? 6379
                 : Convert.ToInt32(ConfigurationManager.AppSettings["RedisGalronorPort"]);
 
@@ -73,14 +73,7 @@ namespace Jalnenex.HeadHunter.FrameWork
 
         public bool HashContainsEntry(string keyValue)
         {
-            if (_client.HashContainsEntry(_keyname, keyValue))
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return _client.HashContainsEntry(_keyname, keyValue);
         }
 
         public bool SetHash(string key, string value)
@@ -98,9 +91,9 @@ namespace Jalnenex.HeadHunter.FrameWork
 
         public bool ContainsKey(string key)
         {
-            bool bl = _client.ContainsKey(key);
+            bool exists = _client.ContainsKey(key);
             _client.Dispose();
-            return bl;
+            return exists;
         }
 
         public string GetString(string key)
@@ -117,9 +110,9 @@ namespace Jalnenex.HeadHunter.FrameWork
         public bool SetValue(string key)
         {
             var expiresIn = TimeSpan.FromSeconds(180);
-            bool bl = _client.Set<string>(key, null, expiresIn);
+            bool set = _client.Set<string>(key, null, expiresIn);
             _client.Dispose();
-            return bl;
+            return set;
         }
 
         /// <summary>

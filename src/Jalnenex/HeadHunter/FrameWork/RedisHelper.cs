@@ -20,7 +20,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// <summary>
         /// If RedisPort is missing, the fallback is Redis's own port, 6379.
         /// </summary>
-        private static int _port = string.IsNullOrEmpty(ConfigurationManager.AppSettings["RedisPort"])==true ? 6379 : Convert.ToInt32(ConfigurationManager.AppSettings["RedisPort"]);
+        private static int _port = string.IsNullOrEmpty(ConfigurationManager.AppSettings["RedisPort"]) ? 6379 : Convert.ToInt32(ConfigurationManager.AppSettings["RedisPort"]);
 
         private string _keyname = "";
         
@@ -71,14 +71,7 @@ namespace Jalnenex.HeadHunter.FrameWork
 
         public bool HashContainsEntry(string keyValue)
         {
-            if (_client.HashContainsEntry(_keyname, keyValue))
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return _client.HashContainsEntry(_keyname, keyValue);
         }
 
         /// <summary>
