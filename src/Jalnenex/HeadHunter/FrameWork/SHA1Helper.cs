@@ -11,9 +11,7 @@ namespace Jalnenex.HeadHunter.FrameWork
 
             // The result is 40 uppercase hex characters with the dashes removed from the UTF-8
             // bytes. A null input throws.
-            HashAlgorithm provider = new SHA1Cng();
-
-            using (provider)
+            using (HashAlgorithm provider = new SHA1Cng())
             {
                 return BitConverter
                     .ToString(provider.ComputeHash(Encoding.UTF8.GetBytes(input)))
