@@ -25,8 +25,8 @@ namespace Jalnenex.HeadHunter.FrameWork
             var first = name[0];
             // Keeps the first character and masks the rest, e.g. a three-character name becomes
             // its first character plus "**".
-            var second = new string('*', Math.Max(0, name.Length - 1));
-            return first + second;
+            var mask = new string('*', Math.Max(0, name.Length - 1));
+            return first + mask;
         }
         /// <summary>
         /// 获取结束时间与开始时间小时差，向上取整

@@ -18,7 +18,7 @@ namespace Jalnenex.HeadHunter.FrameWork
         /// The zh-cn culture's casing rules are used when title-casing names that begin with a
         /// Latin letter.
         /// </summary>
-        private static readonly CultureInfo CurrentCulture = CultureInfo.GetCultureInfo("zh-cn");
+        private static readonly CultureInfo ChineseCulture = CultureInfo.GetCultureInfo("zh-cn");
 
         /// <summary>
         /// Lowercase output without tone marks, so the first character of a reading is always a
@@ -89,7 +89,7 @@ namespace Jalnenex.HeadHunter.FrameWork
             {
                 // Title-casing capitalises the first letter, so "smith" with isFemale true gives
                 // "S女士".
-                firstLetter = CurrentCulture.TextInfo.ToTitleCase(name)[0].ToString();
+                firstLetter = ChineseCulture.TextInfo.ToTitleCase(name)[0].ToString();
             }
             else
             {
